@@ -137,6 +137,10 @@ namespace teltaria {
             return sdk.SetShutter(instId, val);
         }
 
+        public Task<bool> SetExposureMode(string val) {
+            return sdk.SetExposureMode(instId, val);
+        }
+
         public Task<bool> ZoomControlStart(TELTARIA.ZoomDirection dir) {
             return sdk.ZoomControlStart(instId, dir);
         }

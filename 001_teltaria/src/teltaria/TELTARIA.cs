@@ -528,6 +528,13 @@ namespace teltaria {
             });
         }
 
+        internal Task<bool> SetExposureMode(long instId, string val) {
+            return SetProp(instId, new SetProp() {
+                Prop = PropId.ExposureMode,
+                StrVal = val
+            });
+        }
+
         internal Task<bool> ZoomControlStart(long instId, ZoomDirection dir) {
             var tcs = new TaskCompletionSource<bool>();
             if (closed) {

@@ -175,7 +175,7 @@ namespace Mars.inPhoto.Cs
 
         public void SetExposureMode(string value)
         {
-            camera.SetExposureCompensation(value);
+            camera.SetExposureMode(value);
         }
 
         public void SetIsoSpeed(string value)
