@@ -78,6 +78,9 @@ namespace teltaria.helper
             lock (cameras)
                 foreach (var cam in cameras.Values)
                     cam.Stop();
+            // The pipes go at once, so a new helper's client cannot reach this one while it exits.
+            sinkIn.Dispose();
+            sinkOut.Dispose();
             Log("helper exits");
             log?.Dispose();
         }

@@ -20,7 +20,7 @@ namespace TeltariaTests
         public SdkTests()
         {
             // TELTARIA starts teltaria.exe by name; the helper stand-in is built beside the tests.
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = Host.Here;
         }
 
         public void Dispose() => sdk.Dispose();

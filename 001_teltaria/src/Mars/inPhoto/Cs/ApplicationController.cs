@@ -45,8 +45,10 @@ namespace Mars.inPhoto.Cs
 
                 try
                 {
-                    // The previous camera is released before the new one is opened.
+                    // The previous camera is released before the new one is opened, and its late
+                    // PlayingFinished no longer concerns the controller.
                     DisposeCamera();
+                    camera = null;
 
                     camera = (CameraList as CameraList)
                         .ConnectToCamera((CameraInfo)cameraInfo);
@@ -119,6 +121,10 @@ namespace Mars.inPhoto.Cs
 
         private void UnsubscribeFromCameraEvents()
         {
+            camera.PlayingFinished -=
+                CameraPlayingFinished;
+            camera.PropertyChangedByCamera -=
+                PropertyChangedByCamera;
         }
 
         /// <summary>
@@ -152,6 +158,10 @@ namespace Mars.inPhoto.Cs
 
         private void CameraPlayingFinished(object sender, PlayingFinishedEventArgs e)
         {
+            // A camera released for another one finishes later; the current camera stays.
+            if (sender != camera)
+                return;
+
             Log.Info("Camera stopped:");
 
             Log.InfoFormat("    {0}", camera.DisplayName);
