@@ -32,8 +32,16 @@ namespace Mars.inPhoto.Cs.Gui
             applicationController.CameraPropertyChanged.ObserveOn(scheduler).Subscribe(_ => Update());
         }
 
+        /// <summary>
+        /// Shows the connected camera's battery level, or the not-available text when there is no
+        /// camera or it reports no battery.
+        /// </summary>
         public void Update()
         {
+            var battery = applicationController.Camera?.Props?.Battery;
+            SetText(battery != null
+                ? string.Format("{0}%", battery.LevelPercent)
+                : Properties.Resources.CameraSettingsForm_NotAvailable);
         }
 
         /// <summary>

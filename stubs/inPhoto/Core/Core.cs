@@ -1,10 +1,13 @@
 // Stand-in for the host photo application's core (Mars.inPhoto.Core*): the types and members
 // that the camera module and its screens use, each doing the plainest real thing.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Reactive;
 using System.Reactive.Subjects;
 using System.Windows.Forms;
@@ -226,6 +229,39 @@ namespace Mars.inPhoto.Core.UI.ControlExtensions
                 control.BeginInvoke(action);
             else
                 action();
+        }
+    }
+}
+
+namespace Mars.inPhoto.Core.Services
+{
+    /// <summary>
+    /// The host's service registry: builds every IService class of a module assembly with
+    /// constructor arguments taken from the host's objects by type, registers it under its own type
+    /// when [ServiceMeta(RegisterSelf = true)] says so and under its interfaces otherwise, and
+    /// initializes it where it has an Initialize().
+    /// </summary>
+    public class ServiceHost
+    {
+        private readonly Dictionary<Type, object> objects = new Dictionary<Type, object>();
+
+        public void Add<T>(T service) => objects[typeof(T)] = service;
+
+        public T Get<T>() => (T)objects[typeof(T)];
+
+        public void Register(Assembly module)
+        {
+            foreach (var type in module.GetTypes().Where(t => t.IsClass && !t.IsAbstract && typeof(IService).IsAssignableFrom(t)))
+            {
+                var constructor = type.GetConstructors().Single();
+                var service = constructor.Invoke(constructor.GetParameters().Select(p => objects[p.ParameterType]).ToArray());
+                if (type.GetCustomAttribute<ServiceMetaAttribute>()?.RegisterSelf == true)
+                    objects[type] = service;
+                else
+                    foreach (var contract in type.GetInterfaces().Where(i => i != typeof(IService)))
+                        objects[contract] = service;
+                type.GetMethod("Initialize", Type.EmptyTypes)?.Invoke(service, null);
+            }
         }
     }
 }
