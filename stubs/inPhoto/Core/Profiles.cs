@@ -86,7 +86,6 @@ namespace Mars.Common.Profiles
     public abstract class ModuleAppSettings
     {
         private readonly List<string> registered = new List<string>();
-        private bool loading;
 
         public abstract string ModuleId { get; }
         public abstract ApplicationSettingsBase ModuleSettings { get; }
@@ -103,15 +102,9 @@ namespace Mars.Common.Profiles
             return new PropertyNames<T>();
         }
 
-        /// <summary>Registers settings that profiles carry; a change to one modifies the latest profile.</summary>
+        /// <summary>Registers settings that profiles carry.</summary>
         protected void AddConfigSettings(IEnumerable<string> names, SettingsType type)
         {
-            if (registered.Count == 0)
-                ModuleSettings.PropertyChanged += (s, e) =>
-                {
-                    if (!loading && registered.Contains(e.PropertyName))
-                        LatestProfileModifiedCallback();
-                };
             registered.AddRange(names);
         }
 
@@ -129,17 +122,9 @@ namespace Mars.Common.Profiles
         {
             if (!File.Exists(ProfilePath(profile)))
                 throw new FileNotFoundException("No such profile: " + profile);
-            loading = true;
-            try
-            {
-                foreach (var kv in CoreSettingsProvider.ReadValues(ProfilePath(profile)).Where(kv => registered.Contains(kv.Key)))
-                    ModuleSettings[kv.Key] = kv.Value;
-                ModuleSettings.Save();
-            }
-            finally
-            {
-                loading = false;
-            }
+            foreach (var kv in CoreSettingsProvider.ReadValues(ProfilePath(profile)).Where(kv => registered.Contains(kv.Key)))
+                ModuleSettings[kv.Key] = kv.Value;
+            ModuleSettings.Save();
             ProfileChangedCallback(profile);
         }
     }
