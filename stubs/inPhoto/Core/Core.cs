@@ -31,8 +31,6 @@ namespace Mars.inPhoto.Core
 
     public interface ICameraList
     {
-        IObservable<bool> CameraFound { get; }
-        IObservable<Unit> CameraReady { get; }
         ReadOnlyCollection<ICameraInfo> Get();
     }
 
@@ -48,15 +46,9 @@ namespace Mars.inPhoto.Core
         public abstract ReadOnlyCollection<ICameraInfo> Get();
     }
 
+    /// <summary>A camera as the host knows it; the module's camera raises the events below.</summary>
     public interface ICamera
     {
-        string ID { get; }
-        string DisplayName { get; }
-        event EventHandler<NewFrameEventArgs> NewFrame;
-        event EventHandler<PlayingStartedEventArgs> PlayingStarted;
-        event EventHandler<PlayingFinishedEventArgs> PlayingFinished;
-        void Start();
-        void Stop();
     }
 
     public class NewFrameEventArgs : EventArgs
