@@ -46,7 +46,7 @@ namespace Mars.inPhoto.Core
         public abstract ReadOnlyCollection<ICameraInfo> Get();
     }
 
-    /// <summary>A camera as the host knows it; the module's camera raises the events below.</summary>
+    /// <summary>A camera as the host knows it.</summary>
     public interface ICamera
     {
     }
