@@ -81,7 +81,9 @@ namespace Mars.inPhoto.Cs.Gui
         private void FormDisposed()
         {
             // The position is saved on disposal, and clearing the field makes the next Show build
-            // a fresh form.
+            // a fresh form. The disposed form lets the camera go first, so its events no longer
+            // reach it.
+            form.SetCamera(null);
             Properties.Settings.Default.CameraControlsLocation = form.Location;
             Properties.Settings.Default.Save();
             form = null;

@@ -153,7 +153,15 @@ namespace TeltariaTests
             Assert.Equal(new[] { true, false }, visible);
             Assert.True(Until(() => File.ReadAllText(Path.Combine(AppInfo.DataDir, "Cs.settings")).Contains("CameraControlsLocation=123, 45")));
             ui.Show();
-            Assert.Equal(new Point(123, 45), Application.OpenForms.OfType<CameraSettingsForm>().Single().Location);
+            var reopened = Application.OpenForms.OfType<CameraSettingsForm>().Single();
+            Assert.Equal(new Point(123, 45), reopened.Location);
+
+            // The closed dialog has let the camera go: a camera-side change reaches the controller
+            // and the new dialog, with no throw from the disposed one on the way.
+            while (host.PropertyChanged.Wait(0)) { }
+            camera.SetWhiteBalance("Cloudy");
+            Assert.True(Host.Saw(host.PropertyChanged));
+            Assert.True(Until(() => (string)Find<ComboBox>(reopened, "cbWhiteBalance").SelectedItem == "Cloudy"));
             ui.Close();
         }
 

@@ -20,6 +20,8 @@ namespace Mars.Common.Profiles
     /// <summary>Keeps the values of one module's settings in DataDir/{moduleId}.settings, one `name=value` a line.</summary>
     public class CoreSettingsProvider : SettingsProvider
     {
+        /// <summary>Settings are saved from several threads at once; one file is read, merged and written at a time.</summary>
+        private static readonly object fileLock = new object();
         private readonly string moduleId;
 
         public CoreSettingsProvider() : this("Core")
@@ -61,7 +63,9 @@ namespace Mars.Common.Profiles
 
         public override SettingsPropertyValueCollection GetPropertyValues(SettingsContext context, SettingsPropertyCollection properties)
         {
-            var stored = ReadValues(FilePath);
+            Dictionary<string, string> stored;
+            lock (fileLock)
+                stored = ReadValues(FilePath);
             var values = new SettingsPropertyValueCollection();
             foreach (SettingsProperty property in properties)
             {
@@ -75,10 +79,13 @@ namespace Mars.Common.Profiles
 
         public override void SetPropertyValues(SettingsContext context, SettingsPropertyValueCollection values)
         {
-            var stored = ReadValues(FilePath);
-            foreach (SettingsPropertyValue value in values)
-                stored[value.Name] = value.SerializedValue as string ?? "";
-            WriteValues(FilePath, stored);
+            lock (fileLock)
+            {
+                var stored = ReadValues(FilePath);
+                foreach (SettingsPropertyValue value in values)
+                    stored[value.Name] = value.SerializedValue as string ?? "";
+                WriteValues(FilePath, stored);
+            }
         }
     }
 
@@ -86,6 +93,17 @@ namespace Mars.Common.Profiles
     public abstract class ModuleAppSettings
     {
         private readonly List<string> registered = new List<string>();
+        private bool loading;
+
+        /// <summary>A registered setting that takes another value, while no profile is loading, modifies the latest profile.</summary>
+        protected ModuleAppSettings()
+        {
+            ModuleSettings.SettingChanging += (s, e) =>
+            {
+                if (!loading && registered.Contains(e.SettingName) && !Equals(ModuleSettings[e.SettingName], e.NewValue))
+                    LatestProfileModifiedCallback();
+            };
+        }
 
         public abstract string ModuleId { get; }
         public abstract ApplicationSettingsBase ModuleSettings { get; }
@@ -122,8 +140,10 @@ namespace Mars.Common.Profiles
         {
             if (!File.Exists(ProfilePath(profile)))
                 throw new FileNotFoundException("No such profile: " + profile);
+            loading = true;
             foreach (var kv in CoreSettingsProvider.ReadValues(ProfilePath(profile)).Where(kv => registered.Contains(kv.Key)))
                 ModuleSettings[kv.Key] = kv.Value;
+            loading = false;
             ModuleSettings.Save();
             ProfileChangedCallback(profile);
         }

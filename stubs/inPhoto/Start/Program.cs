@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reactive.Concurrency;
+using System.Reactive.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Mars.Common.Tools;
@@ -97,20 +98,21 @@ namespace Mars.inPhoto.Start
             CSModuleAppSettings.ProfileSaving += (s, e) => Console.WriteLine("profile saving");
             CSModuleAppSettings.ProfileUpdated += (s, e) => Console.WriteLine("profile saved: " + e.Data);
             CSModuleAppSettings.ProfileChanged += (s, e) => Console.WriteLine("profile loaded: " + e.Data);
+            CSModuleAppSettings.LatestProfileModified += (s, e) => Console.WriteLine("profile modified");
             window.Capture = () => controller.CaptureImage(window);
-
-            // Once the cameras are known, the saved camera is connected, or else the first one.
-            list.CameraReady.Subscribe(_ =>
-            {
-                if (controller.IsCameraConnected)
-                    return;
-                var cameras = list.Get();
-                var saved = Core.Properties.Settings.Default.CameraName;
-                controller.ConnectCamera(cameras.FirstOrDefault(c => c.ID == saved) ?? cameras.First());
-            });
 
             window.Shown += (s, e) =>
             {
+                // Once the cameras are known, the saved camera is connected, or else the first one,
+                // on the window's thread as the typed commands are.
+                list.CameraReady.ObserveOn(new ControlScheduler(window)).Subscribe(_ =>
+                {
+                    if (controller.IsCameraConnected)
+                        return;
+                    var cameras = list.Get();
+                    var saved = Core.Properties.Settings.Default.CameraName;
+                    controller.ConnectCamera(cameras.FirstOrDefault(c => c.ID == saved) ?? cameras.First());
+                });
                 Console.WriteLine(Help);
                 new Thread(() => ReadCommands(window, list, controller, settings, dialog, r => reduced = r)) { IsBackground = true }.Start();
             };
