@@ -19,6 +19,7 @@ namespace Mars.inPhoto.Cs.Gui
     {
         private readonly IHotKeyManager hotKeyManager;
         private CsCamera camera;
+        private bool locked;
 
         public CameraSettingsForm()
         {
@@ -143,14 +144,14 @@ namespace Mars.inPhoto.Cs.Gui
         {
             if (opts.Length == 0)
             {
+                cb.Enabled = false;
                 cb.Items.Clear();
                 cb.Items.Add(Resources.CameraSettingsForm_NotAvailable);
                 cb.SelectedItem = Resources.CameraSettingsForm_NotAvailable;
-                cb.Enabled = false;
                 return;
             }
 
-            cb.Enabled = true;
+            cb.Enabled = !locked;
 
             // Items are rebuilt only when the count differs or an entry at the same position
             // differs. An unchanged list stays in place and only the selection is reassigned. The
@@ -173,46 +174,55 @@ namespace Mars.inPhoto.Cs.Gui
 
         /// <summary>
         /// Sends the displayed text straight to the camera. Assigning SelectedItem in
-        /// UpdateComboBox raises this handler as well when the index changes.
+        /// UpdateComboBox raises this handler as well when the index changes; a disabled box
+        /// (placeholder or locked) or an unbound form sends nothing.
         /// </summary>
         private void cbWhiteBalance_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetWhiteBalance(cbWhiteBalance.SelectedItem.ToString());
+            if (camera != null && cbWhiteBalance.Enabled)
+                camera.SetWhiteBalance(cbWhiteBalance.SelectedItem.ToString());
         }
 
         private void cbFlashMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetFlashMode(cbFlashMode.SelectedItem.ToString());
+            if (camera != null && cbFlashMode.Enabled)
+                camera.SetFlashMode(cbFlashMode.SelectedItem.ToString());
         }
 
         private void cbExposureMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetExposureMode(cbExposureMode.SelectedItem.ToString());
+            if (camera != null && cbExposureMode.Enabled)
+                camera.SetExposureMode(cbExposureMode.SelectedItem.ToString());
         }
 
         private void cbMeteringMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetMeteringMode(cbMeteringMode.SelectedItem.ToString());
+            if (camera != null && cbMeteringMode.Enabled)
+                camera.SetMeteringMode(cbMeteringMode.SelectedItem.ToString());
         }
 
         private void cbIsoSpeed_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetIsoSpeed(cbIsoSpeed.SelectedItem.ToString());
+            if (camera != null && cbIsoSpeed.Enabled)
+                camera.SetIsoSpeed(cbIsoSpeed.SelectedItem.ToString());
         }
 
         private void cbExposureCompensation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetExposureCompenation(cbExposureCompensation.SelectedItem.ToString());
+            if (camera != null && cbExposureCompensation.Enabled)
+                camera.SetExposureCompenation(cbExposureCompensation.SelectedItem.ToString());
         }
 
         private void cbAperture_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetAperture(cbAperture.SelectedItem.ToString());
+            if (camera != null && cbAperture.Enabled)
+                camera.SetAperture(cbAperture.SelectedItem.ToString());
         }
 
         private void cbShutter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetShutter(cbShutter.SelectedItem.ToString());
+            if (camera != null && cbShutter.Enabled)
+                camera.SetShutter(cbShutter.SelectedItem.ToString());
         }
 
         /// <summary>
@@ -220,6 +230,7 @@ namespace Mars.inPhoto.Cs.Gui
         /// </summary>
         public void SetLocked(bool locked)
         {
+            this.locked = locked;
             foreach (Control c in new Control[]
             {
                 tbZoom, tbImageSize,
@@ -246,6 +257,9 @@ namespace Mars.inPhoto.Cs.Gui
 
         protected override void Dispose(bool disposing)
         {
+            // A closed form lets its camera go, so the camera's events no longer reach it.
+            if (disposing)
+                SetCamera(null);
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -19,6 +19,7 @@ namespace Mars.inPhoto.Cs.Gui
     {
         private readonly IHotKeyManager hotKeyManager;
         private CsCamera camera;
+        private bool locked;
 
         public CameraSettingsFormId()
         {
@@ -114,14 +115,14 @@ namespace Mars.inPhoto.Cs.Gui
         {
             if (opts.Length == 0)
             {
+                cb.Enabled = false;
                 cb.Items.Clear();
                 cb.Items.Add(Resources.CameraSettingsForm_NotAvailable);
                 cb.SelectedItem = Resources.CameraSettingsForm_NotAvailable;
-                cb.Enabled = false;
                 return;
             }
 
-            cb.Enabled = true;
+            cb.Enabled = !locked;
 
             bool different = false;
             if (cb.Items.Count != opts.Length)
@@ -140,15 +141,18 @@ namespace Mars.inPhoto.Cs.Gui
 
         /// <summary>
         /// Assigning SelectedItem in UpdateComboBox raises this handler too, sending the displayed
-        /// value back to the camera.
+        /// value back to the camera; a disabled box (placeholder or locked) or an unbound form
+        /// sends nothing.
         /// </summary>
         private void cbFlashMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            camera.SetFlashMode(cbFlashMode.SelectedItem.ToString());
+            if (camera != null && cbFlashMode.Enabled)
+                camera.SetFlashMode(cbFlashMode.SelectedItem.ToString());
         }
 
         public void SetLocked(bool locked)
         {
+            this.locked = locked;
             foreach (Control c in new Control[]
             {
                 tbZoom, tbImageSize,
@@ -173,6 +177,9 @@ namespace Mars.inPhoto.Cs.Gui
 
         protected override void Dispose(bool disposing)
         {
+            // A closed form lets its camera go, so the camera's events no longer reach it.
+            if (disposing)
+                SetCamera(null);
             if (disposing && (components != null))
             {
                 components.Dispose();

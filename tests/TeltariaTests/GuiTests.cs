@@ -90,11 +90,11 @@ namespace TeltariaTests
             Find<ComboBox>(form, "cbExposureMode").SelectedItem = "Manual";
             Assert.True(Until(() => camera.Props.ExposureMode == "Manual"));
             Assert.Equal("0", camera.Props.ExposureCompensation);
+            // The camera's changes refresh a locked dialog, and it stays locked.
+            form.SetLocked(true);
             camera.StartZoomIn();
             Assert.True(Until(() => Find<TextBox>(form, "tbZoom").Text.StartsWith("3 ")));
             camera.StopZoom();
-
-            form.SetLocked(true);
             Assert.False(Find<ComboBox>(form, "cbShutter").Enabled || Find<TextBox>(form, "tbZoom").Enabled);
 
             var processCmdKey = typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -107,12 +107,22 @@ namespace TeltariaTests
             Assert.True(Host.Saw(host.Disconnected));
             var bound = typeof(CameraSettingsForm).GetField("camera", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             Assert.True(Until(() => bound.GetValue(form) == null));
+            form.SetLocked(false);
+            Find<ComboBox>(form, "cbShutter").SelectedItem = "1/250";
             form.Close();
         }
 
         [Fact]
         public void ReducedDialogShowsZoomImageSizeAndFlashMode()
         {
+            // A dialog closed while bound lets the camera go.
+            var bound = typeof(CameraSettingsFormId).GetField("camera", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var closed = new CameraSettingsFormId(mainWindow, this);
+            closed.Show();
+            closed.SetCamera(camera);
+            closed.Close();
+            Assert.Null(bound.GetValue(closed));
+
             var form = new CameraSettingsFormId(mainWindow, this);
             form.Show();
             form.SetCamera(camera);
@@ -126,6 +136,11 @@ namespace TeltariaTests
 
             flash.SelectedItem = "On";
             Assert.True(Until(() => camera.Props.FlashMode == "On"));
+
+            // When the camera finishes, the dialog lets it go, and a later choice goes nowhere.
+            host.Controller.Stop();
+            Assert.True(Until(() => bound.GetValue(form) == null));
+            flash.SelectedItem = "Off";
             form.Close();
         }
 
