@@ -145,6 +145,9 @@ namespace TeltariaTests
             Bitmap frame = null;
             host.Worker.FrameReady += (s, e) => frame = e.Frame;
             host.Connect();
+            var sdkFrames = new System.Collections.Concurrent.ConcurrentQueue<Bitmap>();
+            var sdkCamera = typeof(CsCamera).GetField("camera", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ((teltaria.Camera)sdkCamera.GetValue(host.Controller.Camera)).NewPreviewFrame += sdkFrames.Enqueue;
             Assert.True(Host.Saw(host.Frames, 3));
             Assert.Equal(1, host.PlayingStarted);
             Assert.Equal(host.Controller.PreviewFrameSize, frame.Size);
@@ -154,6 +157,9 @@ namespace TeltariaTests
             while (host.Frames.Wait(0)) { }
 
             Assert.False(host.Frames.Wait(600));
+            // The SDK's frames, handed on or skipped while paused, are released.
+            Assert.NotEmpty(sdkFrames);
+            Assert.All(sdkFrames, f => Assert.Throws<ArgumentException>(() => f.Width));
             host.Controller.Resume();
             Assert.True(Host.Saw(host.Frames, 2));
             Assert.Equal(1, host.PlayingStarted);

@@ -48,8 +48,9 @@ namespace teltaria {
                 // further events for this instance.
                 Active = false;
                 ThreadPool.QueueUserWorkItem((Object) => {
-                    if (Closed != null) {
-                        Closed();
+                    var handler = Closed;
+                    if (handler != null) {
+                        handler();
                     }
                 });
                 sdk.OnCameraClosed(instId);
@@ -63,8 +64,9 @@ namespace teltaria {
                         // Frame handlers never run concurrently, though queued frames may still
                         // reach the handler out of order.
                         lock (previewEvLock) {
-                            if (NewPreviewFrame != null) {
-                                NewPreviewFrame(bmp);
+                            var handler = NewPreviewFrame;
+                            if (handler != null) {
+                                handler(bmp);
                             }
                         }
                     });
@@ -73,8 +75,9 @@ namespace teltaria {
             }
             if (ev.PropertyChanged != null) {
                 ThreadPool.QueueUserWorkItem((Object) => {
-                    if (PropertyChanged != null) {
-                        PropertyChanged();
+                    var handler = PropertyChanged;
+                    if (handler != null) {
+                        handler();
                     }
                 });
             }

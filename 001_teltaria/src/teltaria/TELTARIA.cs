@@ -109,14 +109,17 @@ namespace teltaria {
         }
 
         /// <summary>
-        /// Returns at once if already closed. Closing the pipes makes the reader's blocking Read
-        /// fail so it can exit, and setting closedEv wakes the keep-alive wait. The helper gets 5
-        /// seconds to exit before it is killed.
+        /// Returns at once if already closed; the flag is tested and set under one lock, so only
+        /// one thread shuts down. Closing the pipes makes the reader's blocking Read fail so it can
+        /// exit, and setting closedEv wakes the keep-alive wait. The helper gets 5 seconds to exit
+        /// before it is killed.
         /// </summary>
         protected void CloseAll() {
-            if (closed)
-                return;
-            closed = true;
+            lock (closedEv) {
+                if (closed)
+                    return;
+                closed = true;
+            }
             closedEv.Set();
             if (pipeClientIn != null) {
                 try {
@@ -178,7 +181,8 @@ namespace teltaria {
 
         /// <summary>
         /// Ids start at 1 and grow by one per call. The entry is registered before sending, so a
-        /// response that arrives quickly still finds it.
+        /// response that arrives quickly still finds it. A send that fails, as on a pipe closed
+        /// under the call, drops the entry and fails the task with the closed error.
         /// </summary>
         internal Task<Resp> NewCall(Call call) {
             var tcs = new TaskCompletionSource<Resp>();
@@ -189,7 +193,14 @@ namespace teltaria {
                 waitResp[id] = tcs;
             }
             call.Id = id;
-            SendApiEnvelope(new APIEnvelope() {Call = call});
+            try {
+                SendApiEnvelope(new APIEnvelope() {Call = call});
+            } catch (Exception) {
+                lock (waitResp) {
+                    waitResp.Remove(id);
+                }
+                tcs.TrySetException(new Exception(teltaria_closed));
+            }
             return tcs.Task;
         }
 
@@ -224,8 +235,10 @@ namespace teltaria {
                     if (el.Ev != null) {
                         if (el.Ev.CameraListChanged != null) {
                             ThreadPool.QueueUserWorkItem((Object) => {
-                                if (CameraListChanged != null) {
-                                    CameraListChanged();
+                                // Read once, so a handler removed meanwhile can't leave it null.
+                                var handler = CameraListChanged;
+                                if (handler != null) {
+                                    handler();
                                 }
                             });
                         }

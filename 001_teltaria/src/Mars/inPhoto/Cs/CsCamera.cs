@@ -83,7 +83,7 @@ namespace Mars.inPhoto.Cs
 
         /// <summary>
         /// The first frame raises PlayingStarted once, even while paused. Paused frames are not
-        /// forwarded.
+        /// forwarded. The bitmap the SDK passed in is released either way.
         /// </summary>
         private void CameraNewPreviewFrame(Bitmap frame)
         {
@@ -97,6 +97,8 @@ namespace Mars.inPhoto.Cs
 
                 NewFrame(this, new NewFrameEventArgs { Frame = buffer });
             }
+
+            frame.Dispose();
         }
 
         private void CameraPropertyChanged()
