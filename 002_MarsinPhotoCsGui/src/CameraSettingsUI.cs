@@ -81,9 +81,7 @@ namespace Mars.inPhoto.Cs.Gui
         private void FormDisposed()
         {
             // The position is saved on disposal, and clearing the field makes the next Show build
-            // a fresh form. The disposed form lets the camera go first, so its events no longer
-            // reach it.
-            form.SetCamera(null);
+            // a fresh form. The disposed form has already let the camera go in its own Dispose.
             Properties.Settings.Default.CameraControlsLocation = form.Location;
             Properties.Settings.Default.Save();
             form = null;
