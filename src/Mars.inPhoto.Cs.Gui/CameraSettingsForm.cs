@@ -210,7 +210,7 @@ namespace Mars.inPhoto.Cs.Gui
         private void cbExposureCompensation_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (camera != null && cbExposureCompensation.Enabled)
-                camera.SetExposureCompenation(cbExposureCompensation.SelectedItem.ToString());
+                camera.SetExposureCompensation(cbExposureCompensation.SelectedItem.ToString());
         }
 
         private void cbAperture_SelectedIndexChanged(object sender, EventArgs e)

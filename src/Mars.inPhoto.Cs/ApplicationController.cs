@@ -99,7 +99,7 @@ namespace Mars.inPhoto.Cs
             SetParam(camera.SetIsoSpeed, Properties.Settings.Default.CPISOSpeed);
             SetParam(camera.SetMeteringMode, Properties.Settings.Default.CPMeteringMode);
             SetParam(camera.SetImageSize, Properties.Settings.Default.CPImageSize);
-            SetParam(camera.SetExposureCompenation, Properties.Settings.Default.CPExposureCompensation);
+            SetParam(camera.SetExposureCompensation, Properties.Settings.Default.CPExposureCompensation);
             SetParam(camera.SetAperture, Properties.Settings.Default.CPAperture);
             SetParam(camera.SetShutter, Properties.Settings.Default.CPShutter);
 

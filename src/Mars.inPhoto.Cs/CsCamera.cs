@@ -190,7 +190,7 @@ namespace Mars.inPhoto.Cs
             camera.SetImageSize(value);
         }
 
-        public void SetExposureCompenation(string value)
+        public void SetExposureCompensation(string value)
         {
             camera.SetExposureCompensation(value);
         }
