@@ -33,15 +33,15 @@ namespace Mars.inPhoto.Cs
             // Names come from the property expressions, so renaming a setting in Settings keeps
             // this list in step. Only these nine are registered with AddConfigSettings.
             var settingNames = this.PropertiesFor<Settings>()
-                .Property(@_ => @_.CPWhiteBalance)
-                .Property(@_ => @_.CPFlashMode)
-                .Property(@_ => @_.CPExposureMode)
-                .Property(@_ => @_.CPMeteringMode)
-                .Property(@_ => @_.CPISOSpeed)
-                .Property(@_ => @_.CPImageSize)
-                .Property(@_ => @_.CPExposureCompensation)
-                .Property(@_ => @_.CPAperture)
-                .Property(@_ => @_.CPShutter)
+                .Property(s => s.CPWhiteBalance)
+                .Property(s => s.CPFlashMode)
+                .Property(s => s.CPExposureMode)
+                .Property(s => s.CPMeteringMode)
+                .Property(s => s.CPISOSpeed)
+                .Property(s => s.CPImageSize)
+                .Property(s => s.CPExposureCompensation)
+                .Property(s => s.CPAperture)
+                .Property(s => s.CPShutter)
                 .GetNames();
             AddConfigSettings(settingNames, SettingsType.CV);
         }

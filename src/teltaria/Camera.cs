@@ -47,7 +47,7 @@ namespace teltaria {
                 // Cleared before the id leaves the camera map. After that, the reader drops any
                 // further events for this instance.
                 Active = false;
-                ThreadPool.QueueUserWorkItem((Object) => {
+                ThreadPool.QueueUserWorkItem(state => {
                     var handler = Closed;
                     if (handler != null) {
                         handler();
@@ -59,7 +59,7 @@ namespace teltaria {
             if (ev.Preview != null && !ev.Preview.IsEmpty) {
                 byte[] pngData = ev.Preview.ToByteArray();
                 if (pngData.Length > 0) {
-                    ThreadPool.QueueUserWorkItem((Object) => {
+                    ThreadPool.QueueUserWorkItem(state => {
                         Bitmap bmp = new Bitmap(new MemoryStream(pngData));
                         // Frame handlers never run concurrently, though queued frames may still
                         // reach the handler out of order.
@@ -74,7 +74,7 @@ namespace teltaria {
                 return;
             }
             if (ev.PropertyChanged != null) {
-                ThreadPool.QueueUserWorkItem((Object) => {
+                ThreadPool.QueueUserWorkItem(state => {
                     var handler = PropertyChanged;
                     if (handler != null) {
                         handler();

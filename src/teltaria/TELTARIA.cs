@@ -234,7 +234,7 @@ namespace teltaria {
                     }
                     if (el.Ev != null) {
                         if (el.Ev.CameraListChanged != null) {
-                            ThreadPool.QueueUserWorkItem((Object) => {
+                            ThreadPool.QueueUserWorkItem(state => {
                                 // Read once, so a handler removed meanwhile can't leave it null.
                                 var handler = CameraListChanged;
                                 if (handler != null) {
