@@ -16,7 +16,7 @@ using Xunit;
 
 namespace TeltariaTests
 {
-    /// <summary>J18-J21: the real dialogs and services with a connected camera on the helper stand-in.</summary>
+    /// <summary>The real dialogs and services with a connected camera on the helper stand-in.</summary>
     public class GuiTests : IDisposable, IInfoBarControls, IHotKeyManager
     {
         private readonly Host host = new Host();

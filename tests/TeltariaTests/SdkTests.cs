@@ -12,7 +12,7 @@ using Xunit;
 
 namespace TeltariaTests
 {
-    /// <summary>J1-J9 through TELTARIA and Camera against the helper stand-in over the real pipes.</summary>
+    /// <summary>The SDK through TELTARIA and Camera against the helper stand-in over the real pipes.</summary>
     public class SdkTests : IDisposable
     {
         private readonly TELTARIA sdk = new TELTARIA();
