@@ -83,9 +83,7 @@ namespace Mars.inPhoto.Cs
         {
             // Blocks until the camera opens. The shared SDK is passed on so the camera can watch
             // for its own removal.
-            var task = sdk.OpenCamera(cameraInfo.ID);
-
-            return new CsCamera(task.Result, cameraInfo, sdk);
+            return new CsCamera(sdk.OpenCamera(cameraInfo.ID).Result, cameraInfo, sdk);
         }
     }
 }
